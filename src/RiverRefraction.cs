@@ -36,6 +36,7 @@ public class RiverRefraction : MonoBehaviour
         WaterCam.GetComponent<Camera>().cullingMask = 1; //display only first layer "Default"
         WaterCam.GetComponent<Camera>().orthographic = true;
         WaterCam.GetComponent<Camera>().orthographicSize = 9.8f;
+        WaterCam.GetComponent<Camera>().targetTexture = tex as RenderTexture;
         WaterCam.GetComponent<Camera>().backgroundColor = new Color(0.35f, 0.4f, 0.43f); //water Background color
 
         for (int a = 0; a < renderers.Length; a++)

@@ -41,4 +41,5 @@ public class Camera : Component
     public float farClipPlane, depth, orthographicSize;
     public int cullingMask;
     public Color backgroundColor;
+    public RenderTexture targetTexture;
 }
