@@ -21,9 +21,9 @@ public class Material
     public void SetTextureOffset(string name, Vector2 offset) => offsets[name] = offset;
     public Vector2 GetTextureOffset(string name) => offsets[name];
 }
-public class GameObject(string name)
+public class GameObject
 {
-    public string name = name;
+    public GameObject(string name) { }
     readonly List<Component> components = [];
     public T AddComponent<T>() where T : Component, new() { T component = new() { gameObject = this }; components.Add(component); return component; }
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
