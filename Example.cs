@@ -13,7 +13,7 @@ public static class Example
         river.refraction = refraction;
         river.tex = new RenderTexture();
         river.fallback = new Texture2D();
-        river.renderers = [new GameObject("River").AddComponent<Renderer>(), new GameObject("River").AddComponent<Renderer>()];
+        river.renderers = [new GameObject("River").AddComponent<Renderer>()];
         foreach (var renderer in river.renderers) renderer.sharedMaterial = material;
         return river;
     }

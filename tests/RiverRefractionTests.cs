@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +13,7 @@ public class RiverRefractionTests
         var river = Example.Scene(5, refraction, material);
         river.Start();
         Assert.Same(refraction ? river.tex : river.fallback, material.GetTexture("_RefractTex"));
+        Assert.Same(river.tex, ((GameObject)river.GetType().GetField("WaterCam", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(river)).GetComponent<Camera>().targetTexture);
     }
 
     [Fact]
