@@ -10,7 +10,7 @@ public class RiverRefraction : MonoBehaviour
     public Texture tex; //refract camera texture
     public Texture2D fallback;
 
-    private Vector2 matrice; //images movement calculation
+    private Vector2 offset; //images movement calculation
 
     [Range(1, 8)] //refractionquality
     public int quality = 1;
@@ -23,7 +23,7 @@ public class RiverRefraction : MonoBehaviour
 
     public void Start()
     {
-        matrice = new Vector2(0, 0);
+        offset = new Vector2(0, 0);
 
         //refraction texture
         WaterCam = new GameObject("RefractCamera");
@@ -50,16 +50,16 @@ public class RiverRefraction : MonoBehaviour
     {
         // Offset grows by flowspeed/100 each frame, so speed depends on frame rate; flowspeed 5
         // gives 0.05 per frame.
-        matrice.x = matrice.x + flowspeed / 100;
-        matrice.y = matrice.y - flowspeed / 100;
+        offset.x = offset.x + flowspeed / 100;
+        offset.y = offset.y - flowspeed / 100;
 
         for (int a = 0; a < renderers.Length; a++)
         {
             // Normals scroll opposite to reflection and waves so the layers shear against each
             // other.
-            renderers[a].sharedMaterial.SetTextureOffset("_Normals", -(matrice));
-           renderers[a].sharedMaterial.SetTextureOffset("_ReflectTex",matrice);
-           renderers[a].sharedMaterial.SetTextureOffset("_WaveMap", matrice);
+            renderers[a].sharedMaterial.SetTextureOffset("_Normals", -(offset));
+           renderers[a].sharedMaterial.SetTextureOffset("_ReflectTex",offset);
+           renderers[a].sharedMaterial.SetTextureOffset("_WaveMap", offset);
         }
     }
 }
