@@ -14,7 +14,7 @@ public static class Example
         river.tex = new RenderTexture();
         river.fallback = new Texture2D();
         river.renderers = [new GameObject("River").AddComponent<Renderer>()];
-        foreach (var renderer in river.renderers) renderer.sharedMaterial = material;
+        river.renderers[0].sharedMaterial = material;
         return river;
     }
     public static void Main(string[] args)
